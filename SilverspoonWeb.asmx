@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="src/SilverspoonWeb.asmx.cs" Class="SilverSpoon.SilverspoonWeb" %>
