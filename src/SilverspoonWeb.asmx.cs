@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Web;
 using System.Web.Services;
 
@@ -23,6 +25,11 @@ namespace SilverSpoon
         {
             if (rg != null)
             {
+                if (rg.Pwd != null)
+                {
+                    var kdf = new Rfc2898DeriveBytes(rg.Pwd, 16, 600000, HashAlgorithmName.SHA256);
+                    rg.Pwd = Convert.ToBase64String(kdf.Salt.Concat(kdf.GetBytes(32)).ToArray());
+                }
                 sp.Registrations.Add(rg);
                 sp.SaveChanges();
 

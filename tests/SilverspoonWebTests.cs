@@ -6,7 +6,6 @@ using Xunit;
 
 namespace SilverSpoon.Tests
 {
-    // Each test runs on a database made fresh from SilverSpoon.sql, with these rows.
     public class SilverspoonWebTests
     {
         Database db = new SilverSpoonEntities().Database;
@@ -33,8 +32,8 @@ namespace SilverSpoon.Tests
         [Fact]
         public void PostUser()
         {
-            Assert.Equal("Registered Sucessfully", web.PostUser(new Registration { Fname = "Ann", EmailId = "ann@example.org" }));
-            Assert.Equal("Ann", db.SqlQuery<string>("select Fname from Registration where EmailId = {0}", "ann@example.org").Single());
+            Assert.Equal("Registered Sucessfully", web.PostUser(new Registration { Fname = "Ann", EmailId = "ann@example.org", Pwd = "pw" }));
+            Assert.NotEqual("pw", db.SqlQuery<string>("select Pwd from Registration where EmailId = {0}", "ann@example.org").Single());
             Assert.Equal("Registered Failed", web.PostUser(null));
         }
 
