@@ -109,5 +109,11 @@ namespace SilverSpoon
             }
             return "There should be some problem...";
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            sp.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
