@@ -41,34 +41,29 @@ namespace SilverSpoon
         [WebMethod]
         public List<Restaurant> GetRestaurantDetails()
         {
-            List<Restaurant> lst = sp.Restaurants.ToList();
-            return lst;
+            return sp.Restaurants.ToList();
         }
         [WebMethod]
         public List<Food_Category> GetFoodByRest(int id)
         {
-            List<Food_Category> lst = sp.Food_Category.Where(s => s.rest_id == id).ToList();
-            return lst;
+            return sp.Food_Category.Where(s => s.rest_id == id).ToList();
         }
         [WebMethod]
         public List<fooditem> GetFoodByCat(int id)
         {
-            List<fooditem> lst = sp.fooditems.Where(s => s.fkid == id).ToList();
-            return lst;
+            return sp.fooditems.Where(s => s.fkid == id).ToList();
         }
         [WebMethod]
         public List<fooditem> GetFoodDetails(int id)
         {
-            List<fooditem> lst = sp.fooditems.Where(s => s.fid == id).ToList();
-            return lst;
+            return sp.fooditems.Where(s => s.fid == id).ToList();
         }
        
         [WebMethod]
         public List<tbleorde> GetPriceofOrderByUser(string uname)
         {
             
-            List<tbleorde> listprice = sp.tbleordes.Where(s => s.uname == uname).ToList();
-            return listprice;
+            return sp.tbleordes.Where(s => s.uname == uname).ToList();
         }
 
         [WebMethod]
@@ -87,8 +82,7 @@ namespace SilverSpoon
         [WebMethod]
         public List<tbleorde> getorder(string uname, string status)
         {
-            List<tbleorde> ord = null;
-            ord = sp.tbleordes.Where(o=>o.status==status && o.uname == uname).ToList();
+            List<tbleorde> ord = sp.tbleordes.Where(o=>o.status==status && o.uname == uname).ToList();
             if (ord.Count>0)
             {
                 return ord;
