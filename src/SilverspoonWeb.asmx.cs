@@ -27,7 +27,7 @@ namespace SilverSpoon
             {
                 if (rg.Pwd != null)
                 {
-                    var kdf = new Rfc2898DeriveBytes(rg.Pwd, 16, 600000, HashAlgorithmName.SHA256);
+                    Rfc2898DeriveBytes kdf = new Rfc2898DeriveBytes(rg.Pwd, 16, 600000, HashAlgorithmName.SHA256);
                     rg.Pwd = Convert.ToBase64String(kdf.Salt.Concat(kdf.GetBytes(32)).ToArray());
                 }
                 sp.Registrations.Add(rg);
