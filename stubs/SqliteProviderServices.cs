@@ -11,6 +11,7 @@ namespace SilverSpoon
     {
         public static readonly SqliteProviderServices Instance = new SqliteProviderServices();
 
+        // SQLite wants INSERT INTO for INSERT, and LIMIT n for TOP (n).
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {
             DbCommand sql = SqlProviderServices.Instance.CreateCommandDefinition(providerManifest, commandTree).CreateCommand();
